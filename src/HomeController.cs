@@ -435,18 +435,15 @@ namespace DRARORIA.Controllers
                      toReceipent.Add(addr);
                  }
                  MailMessage message = new MailMessage();
-                 SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+                 SmtpClient smtp = new SmtpClient();
                  message.Body = "EMAIL: " + Request["userEmail"] + "\n Phoneno\n" + Request["userPhone"] + "\nMESSAGE" + Request["userMsg"];
                  message.From = new MailAddress(from);
                  foreach (var address in toReceipent)
                  {
                      message.To.Add(address);
                  }
-                 smtp.EnableSsl = true;
                  smtp.UseDefaultCredentials = false;
-                 smtp.Port = 587;
                  smtp.Credentials = new NetworkCredential(userName, pass);
-                 smtp.EnableSsl = true;
                  smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                  smtp.Send(message);
              }
@@ -488,18 +485,15 @@ namespace DRARORIA.Controllers
                  }
 
                  MailMessage message = new MailMessage();
-                 SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+                 SmtpClient smtp = new SmtpClient();
                  message.Body ="EMAIL: "+ Request["userEmail"] + "\n Phoneno\n" + Request["userPhone"] + "\nMESSAGE" + Request["userMsg"]+"\nORDER : "+s1;
                  message.From = new MailAddress(from);
                  foreach (var address in toReceipent)
                 {
                     message.To.Add(address);
                 }
-                smtp.EnableSsl = true;
                 smtp.UseDefaultCredentials = false;
-                smtp.Port = 587;
                 smtp.Credentials = new NetworkCredential(userName, pass);
-                smtp.EnableSsl = true;
                 smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                 smtp.Send(message);
              }
@@ -640,7 +634,7 @@ namespace DRARORIA.Controllers
                     s.model = Request["model"];
                     dc.speakers.Add(s);
                     dc.SaveChanges();
-                    return RedirectToAction("adminview");
+                    return RedirectToAction("../adminn/adminview1");
 
 
                 }
@@ -655,7 +649,7 @@ namespace DRARORIA.Controllers
                     s.model = Request["model"];
                     dc.headphones.Add(s);
                     dc.SaveChanges();
-                    return RedirectToAction("adminview");
+                    return RedirectToAction("../adminn/adminview1");
 
                 }
                 else if (tablename == "laptop")
@@ -669,7 +663,7 @@ namespace DRARORIA.Controllers
                     s.model = Request["model"];
                     dc.Laptops.Add(s);
                     dc.SaveChanges();
-                    return RedirectToAction("adminview");
+                    return RedirectToAction("../adminn/adminview1");
 
 
                 }
@@ -684,7 +678,7 @@ namespace DRARORIA.Controllers
                     s.model = Request["model"];
                     dc.printers.Add(s);
                     dc.SaveChanges();
-                    return RedirectToAction("adminview");
+                    return RedirectToAction("../adminn/adminview1");
 
 
                 }
@@ -699,7 +693,7 @@ namespace DRARORIA.Controllers
                     s.model = Request["model"];
                     dc.mice.Add(s);
                     dc.SaveChanges();
-                    return RedirectToAction("adminview");
+                    return RedirectToAction("../adminn/adminview1");
                 }
                 else if (tablename == "lcd")
                 {
@@ -712,7 +706,7 @@ namespace DRARORIA.Controllers
                     s.model = Request["model"];
                     dc.lcds.Add(s);
                     dc.SaveChanges();
-                    return RedirectToAction("adminview");
+                    return RedirectToAction("../adminn/adminview1");
                 }
                 else if (tablename == "product")
                 {
@@ -725,12 +719,12 @@ namespace DRARORIA.Controllers
                     s.model = Request["model"];
                     dc.products.Add(s);
                     dc.SaveChanges();
-                    return RedirectToAction("adminview");
+                    return RedirectToAction("../adminn/adminview1");
                     
                 }
             }
               
-            return RedirectToAction("adminview");
+            return RedirectToAction("../adminn/adminview1");
             
         }
          public ActionResult check1(product p)
@@ -741,7 +735,7 @@ namespace DRARORIA.Controllers
              s.price = float.Parse(Request["price"]);
              s.catagory = Request["catagory"];
              dc.SaveChanges();
-             return RedirectToAction("updatedata1");
+             return RedirectToAction("../adminn/adminview1");
          }
 
          public ActionResult cart(int id)
@@ -1567,7 +1561,7 @@ namespace DRARORIA.Controllers
                      toReceipent.Add(addr);
                  }
                  MailMessage message = new MailMessage();
-                 SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+                 SmtpClient smtp = new SmtpClient();
                  message.Body = "EMAIL: " + Request["userEmail"] + "\n Phoneno\n" + Request["userPhone"] + "\nMESSAGE" + Request["userMsg"] ;
                  message.From = new MailAddress(from);
                  foreach (var address in toReceipent)
@@ -1576,14 +1570,12 @@ namespace DRARORIA.Controllers
                  }
                  Cart p1 = new Cart();
 
-                 smtp.EnableSsl = true;
                  smtp.UseDefaultCredentials = false;
-                 smtp.Port = 587;
                  smtp.Credentials = new NetworkCredential(userName, pass);
-                 smtp.EnableSsl = true;
                  smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                  smtp.Send(message);
-                 p1 = dc.Carts.First(b => (b.email == Session["username"].ToString()));
+                 string name = Session["username"].ToString();
+                 p1 = dc.Carts.First(b => (b.email == name));
                  dc.Carts.Remove(p1);
                  dc.SaveChanges();
 

@@ -1303,6 +1303,7 @@ namespace DRARORIA.Controllers
             String[] names = name.Split(',');
             if (names[1] == "headphone")
             {
+                Session["hello"] = names[1];
                 int num=Int32.Parse(names[0]);
                 headphone head = dc.headphones.First(c => c.Id == num);
                 return View(head);

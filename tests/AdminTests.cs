@@ -1,0 +1,48 @@
+using Xunit;
+
+public class AdminTests
+{
+    [Fact]
+    public void AdminLogInRefusesAWrongPasswordAndLogsOut()
+    {
+        var site = new Site();
+        Assert.EndsWith("/Adminn/index", Site.Location(site.Post("adminn/login", "user", "admin@store.example", "pass", "wrong")));
+        var admin = Site.Admin();
+        Assert.Contains("SEND ORDER", admin.Text("Home/cartdata"));
+        Assert.EndsWith("/Adminn/index", Site.Location(admin.Get("adminn/check1")));
+        Assert.Contains("NO ITEMS", admin.Text("Home/cartdata"));
+    }
+
+    [Fact]
+    public void AdminPageHoldsItsForms()
+    {
+        string page = Site.Admin().Text("adminn/adminview1");
+        foreach (string action in new[] { "/adminn/check", "/Home/check", "/Home/check1", "/adminn/update", "/adminn/catagory1?cat=", "/adminn/check1" })
+            Assert.Contains(action, page);
+    }
+
+    [Fact]
+    public void HeadphoneUpdateChangesPriceAndDescription()
+    {
+        var admin = Site.Admin();
+        string picture = admin.AddItem("headphone");
+        int id = Site.IdOf(admin.Text("adminn/catagory1?cat=headphone"), picture);
+        Assert.Contains("value=\"" + id + "\"", admin.Text("adminn/update?textname=" + id + ",headphone"));
+        string description = Site.Unique("better");
+        Assert.EndsWith("/adminn/adminview1", Site.Location(admin.Post("adminn/update1", "Id", id.ToString(), "productname", "hp", "price", "31", "description", description)));
+        string listing = new Site().Text("Home/catagory?cat=headphone");
+        Assert.Matches("/images/" + picture + "'.*?\\$31<", listing);
+        Assert.EndsWith("/adminn/adminview1", Site.Location(admin.Get("adminn/update?textname=" + id + ",woofer")));
+    }
+
+    [Fact]
+    public void HomeCheck1UpdatesAProduct()
+    {
+        var admin = Site.Admin();
+        string picture = admin.AddItem("product", "20", "Home/check");
+        int id = Site.IdOf(Site.User(out _).Text(""), picture, "/Home/cart/");
+        string company = Site.Unique("renamed");
+        Assert.EndsWith("/adminn/adminview1", Site.Location(admin.Post("Home/check1", "Id", id.ToString(), "productname", company, "file", picture, "price", "21", "catagory", "phones")));
+        Assert.Contains(company, new Site().Text(""));
+    }
+}
