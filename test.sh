@@ -1,7 +1,10 @@
 #!/usr/bin/env bash
-# Builds and starts the site as run.sh does, runs the HTTP tests under tests/ against it, then stops it.
+# Builds and starts the site as run.sh does, on a new database, runs the HTTP tests under tests/ against it,
+# then stops it and puts the shop's own database back.
 set -u
 cd "$(dirname "$0")"
+db=src/App_Data/draroria.db
+[ -f $db ] && mv $db $db.keep
 log=$(mktemp)
 ./run.sh > "$log" 2>&1 &
 site=$!
@@ -13,6 +16,7 @@ done
 dotnet test tests/SiteTests.csproj -nologo
 rc=$?
 kill -TERM $site; wait $site
+rm -f $db; [ -f $db.keep ] && mv $db.keep $db
 [ $rc = 0 ] || cat "$log"
 rm -f "$log"
 exit $rc
