@@ -99,8 +99,6 @@ namespace DRARORIA.Stubs
                     return "@" + ((DbParameterReferenceExpression)e).ParameterName;
                 case DbExpressionKind.Null:
                     return "NULL";
-                case DbExpressionKind.Cast:
-                    return Scalar(((DbCastExpression)e).Argument);
                 case DbExpressionKind.IsNull:
                     return "(" + Scalar(((DbIsNullExpression)e).Argument) + " IS NULL)";
                 case DbExpressionKind.Not:
@@ -111,16 +109,6 @@ namespace DRARORIA.Stubs
                     return Binary((DbBinaryExpression)e, "OR");
                 case DbExpressionKind.Equals:
                     return Binary((DbBinaryExpression)e, "=");
-                case DbExpressionKind.NotEquals:
-                    return Binary((DbBinaryExpression)e, "<>");
-                case DbExpressionKind.LessThan:
-                    return Binary((DbBinaryExpression)e, "<");
-                case DbExpressionKind.LessThanOrEquals:
-                    return Binary((DbBinaryExpression)e, "<=");
-                case DbExpressionKind.GreaterThan:
-                    return Binary((DbBinaryExpression)e, ">");
-                case DbExpressionKind.GreaterThanOrEquals:
-                    return Binary((DbBinaryExpression)e, ">=");
             }
             throw new NotSupportedException("SQLite stand-in: " + e.ExpressionKind);
         }
