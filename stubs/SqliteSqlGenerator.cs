@@ -55,7 +55,7 @@ namespace DRARORIA.Stubs
         {
             var scan = e as DbScanExpression;
             if (scan != null)
-                return "SELECT * FROM " + Quote(scan.Target.Table ?? scan.Target.Name);
+                return "SELECT * FROM " + Table(scan.Target);
             var filter = e as DbFilterExpression;
             if (filter != null)
                 return "SELECT * FROM " + From(filter.Input) + " WHERE " + Scalar(filter.Predicate);
@@ -75,7 +75,11 @@ namespace DRARORIA.Stubs
 
         string Table(DbExpressionBinding target)
         {
-            var set = ((DbScanExpression)target.Expression).Target;
+            return Table(((DbScanExpression)target.Expression).Target);
+        }
+
+        static string Table(EntitySetBase set)
+        {
             return Quote(set.Table ?? set.Name);
         }
 
