@@ -37,7 +37,7 @@ stop() { kill "${pids[@]}" 2>/dev/null; wait 2>/dev/null; rm -rf "$run"; }
 trap stop EXIT
 trap 'exit 0' INT TERM
 aiosmtpd -n -l 127.0.0.1:2525 -c aiosmtpd.handlers.Mailbox src/App_Data/mail & pids+=($!)
-MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$root" /socket=tcp:127.0.0.1:9000 & pids+=($!)
+fastcgi-mono-server4 /applications=/:"$root" /socket=tcp:127.0.0.1:9000 & pids+=($!)
 nginx -c "$run/nginx.conf" -g 'daemon off;' & pids+=($!)
 echo "Serving http://127.0.0.1:8080/"
 wait

@@ -19,7 +19,7 @@ namespace DRARORIA.Controllers
         public ActionResult check1()
         {
             Session.Abandon();
-            return RedirectToAction("../Adminn/index");
+            return RedirectToAction("../adminn/Index");
         }
      
         public ActionResult login()
@@ -37,7 +37,7 @@ namespace DRARORIA.Controllers
                 }
             catch (Exception)
             {
-                return RedirectToAction("../Adminn/index");
+                return RedirectToAction("../adminn/Index");
             }
 
             return RedirectToAction("adminview1");
@@ -1329,7 +1329,7 @@ namespace DRARORIA.Controllers
             }
             else
             {
-                return RedirectToAction("../adminn/index");
+                return RedirectToAction("../adminn/Index");
             }
         }
     }

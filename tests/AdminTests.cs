@@ -5,11 +5,12 @@ public class AdminTests
     [Fact]
     public void AdminLogInRefusesAWrongPasswordAndLogsOut()
     {
+        const string logInForm = "<form method=\"post\" action=\"/adminn/login\">";
         var site = new Site();
-        Assert.EndsWith("/Adminn/index", Site.Location(site.Post("adminn/login", "user", "admin@store.example", "pass", "wrong")));
+        Assert.Contains(logInForm, site.Text(Site.Location(site.Post("adminn/login", "user", "admin@store.example", "pass", "wrong"))));
         var admin = Site.Admin();
         Assert.Contains("SEND ORDER", admin.Text("Home/cartdata"));
-        Assert.EndsWith("/Adminn/index", Site.Location(admin.Get("adminn/check1")));
+        Assert.Contains(logInForm, admin.Text(Site.Location(admin.Get("adminn/check1"))));
         Assert.Contains("NO ITEMS", admin.Text("Home/cartdata"));
     }
 
