@@ -45,7 +45,7 @@ namespace DRARORIA.Controllers
                  txt = "<div class ='section group'>";
                  foreach (var l in p)
                  {
-                         txt += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                         txt += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                          if (Session["username"] != null)
                          {
                              txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f1(this.value)' value='" + l.Id + "'; style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -77,7 +77,7 @@ namespace DRARORIA.Controllers
                  txt = "<div class ='section group'>";
                  foreach (var l in p)
                  {
-                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                          if (Session["username"] != null)
                          {
                              txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f2(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></h4></div><div class='clear'></div>";
@@ -108,7 +108,7 @@ namespace DRARORIA.Controllers
                  txt = "<div class ='section group'>";
                  foreach (var l in p)
                  {
-                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                          if (Session["username"] != null)
                          {
                              txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f3(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -139,7 +139,7 @@ namespace DRARORIA.Controllers
                  txt = "<div class ='section group'>";
                  foreach (var l in p)
                  {
-                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                          if (Session["username"] != null)
                          {
                              txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f4(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -170,7 +170,7 @@ namespace DRARORIA.Controllers
                  txt = "<div class ='section group'>";
                  foreach (var l in p)
                  {
-                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                          if (Session["username"] != null)
                          {
                              txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f5(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -201,7 +201,7 @@ namespace DRARORIA.Controllers
                  txt = "<div class ='section group'>";
                  foreach (var l in p)
                  {
-                     txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                     txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                      if (Session["username"] != null)
                      {
                          txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f6(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -232,7 +232,7 @@ namespace DRARORIA.Controllers
                  txt = "<div class ='section group'>";
                  foreach (var l in p)
                  {
-                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                          if (Session["username"] != null)
                          {
                              txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f7(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -263,7 +263,7 @@ namespace DRARORIA.Controllers
                  txt = "<div class ='section group'>";
                  foreach (var l in p)
                  {
-                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                          if (Session["username"] != null)
                          {
                              txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f8(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -294,7 +294,7 @@ namespace DRARORIA.Controllers
                  txt = "<div class ='section group'>";
                  foreach (var l in p)
                  {
-                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                          if (Session["username"] != null)
                          {
                              txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f9(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -325,7 +325,7 @@ namespace DRARORIA.Controllers
                  txt = "<div class ='section group'>";
                  foreach (var l in p)
                  {
-                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                          if (Session["username"] != null)
                          {
                              txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f10(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -356,7 +356,7 @@ namespace DRARORIA.Controllers
                  txt = "<div class ='section group'>";
                  foreach (var l in p)
                  {
-                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                          if (Session["username"] != null)
                          {
                              txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f11(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -388,7 +388,7 @@ namespace DRARORIA.Controllers
                  txt = "<div class ='section group'>";
                  foreach (var l in p)
                  {
-                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                          if (Session["username"] != null)
                          {
                              txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f12(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -434,8 +434,8 @@ namespace DRARORIA.Controllers
                      MailAddress addr = new MailAddress(p, "Custom display name");
                      toReceipent.Add(addr);
                  }
-                 MailMessage message = new MailMessage();
-                 SmtpClient smtp = new SmtpClient();
+                 using MailMessage message = new MailMessage();
+                 using SmtpClient smtp = new SmtpClient();
                  message.Body = "EMAIL: " + Request["userEmail"] + "\n Phoneno\n" + Request["userPhone"] + "\nMESSAGE" + Request["userMsg"];
                  message.From = new MailAddress(from);
                  foreach (var address in toReceipent)
@@ -450,6 +450,7 @@ namespace DRARORIA.Controllers
              catch (Exception ex)
              {
                  ViewBag.message = ex.Message.ToString();
+                 return View("contactus2");
              }
  
 
@@ -464,9 +465,10 @@ namespace DRARORIA.Controllers
          }
          public ActionResult contactus()
          {
+             string name = Convert.ToString(Session["username"]);
              try
              {
-                 List<Cart> cl = dc.Carts.ToList();
+                 List<Cart> cl = dc.Carts.Where(b => b.email == name).ToList();
                  string s1 = "";
                  foreach (var c in cl)
                  {
@@ -484,8 +486,8 @@ namespace DRARORIA.Controllers
                      toReceipent.Add(addr);
                  }
 
-                 MailMessage message = new MailMessage();
-                 SmtpClient smtp = new SmtpClient();
+                 using MailMessage message = new MailMessage();
+                 using SmtpClient smtp = new SmtpClient();
                  message.Body ="EMAIL: "+ Request["userEmail"] + "\n Phoneno\n" + Request["userPhone"] + "\nMESSAGE" + Request["userMsg"]+"\nORDER : "+s1;
                  message.From = new MailAddress(from);
                  foreach (var address in toReceipent)
@@ -500,10 +502,9 @@ namespace DRARORIA.Controllers
              catch (Exception ex)
              {
                  ViewBag.message =ex.Message.ToString();
+                 return View("contactus3");
              }
-             string name = Session["username"].ToString();
-            Cart c1 = dc.Carts.First(b => (b.email == name));
-            dc.Carts.Remove(c1);
+            dc.Carts.RemoveRange(dc.Carts.Where(b => b.email == name));
              dc.SaveChanges();
 
             return RedirectToAction("index");
@@ -558,7 +559,7 @@ namespace DRARORIA.Controllers
              txt = "<div class ='section group'>";
              foreach (var l in p)
              { 
-                 txt=txt+ "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                 txt=txt+ "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<div class='add-cart'><h4><a href='Home/" + t + "/" + l.Id + "'>Add to Cart</a></h4></div><div class='clear'></div>";
@@ -614,12 +615,13 @@ namespace DRARORIA.Controllers
 
              return RedirectToAction("login");
          }
+         [AdminOnly]
          public ActionResult check(HttpPostedFileBase file)
     {
-       if (file != null)
+       if (file != null && ImageFile.IsPicture(file.FileName))
             {
                 
-                var fileName = Path.GetFileName(file.FileName);
+                var fileName = ImageFile.FreeName(Server.MapPath("~/images"), file.FileName);
                 var path = Path.Combine(Server.MapPath("~/images"), fileName);
                 file.SaveAs(path);
                 string tablename = Request["tablename"];
@@ -727,6 +729,7 @@ namespace DRARORIA.Controllers
             return RedirectToAction("../adminn/adminview1");
             
         }
+         [AdminOnly]
          public ActionResult check1(product p)
          {
              product s = dc.products.First(b => b.Id == p.Id);
@@ -762,7 +765,7 @@ namespace DRARORIA.Controllers
              bool b1 = true;
              foreach (var c1 in c)
              {
-                 if (c1.item == i.pic)
+                 if (c1.item == i.pic && c1.email == Session["username"].ToString())
                  {
                      b1 = false;
                      break;
@@ -772,6 +775,7 @@ namespace DRARORIA.Controllers
              {
                  Cart c2;
                  c2 = new Cart();
+                 c2.quantity =n1.ToString();
                  c2.price = i.price;
                  c2.description = i.description;
                  c2.email = Session["username"].ToString();
@@ -785,7 +789,7 @@ namespace DRARORIA.Controllers
              List<woofer> p = dc.woofers.ToList();
              foreach (var l in p)
              {
-                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f2(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -820,7 +824,7 @@ namespace DRARORIA.Controllers
              bool b1 = true;
              foreach (var c1 in c)
              {
-                 if (c1.item == i.pic)
+                 if (c1.item == i.pic && c1.email == Session["username"].ToString())
                  {
                      b1 = false;
                      break;
@@ -830,6 +834,7 @@ namespace DRARORIA.Controllers
              {
                  Cart c2;
                  c2 = new Cart();
+                 c2.quantity =n1.ToString();
                  c2.price = i.price;
                  c2.description = i.description;
                  c2.email = Session["username"].ToString();
@@ -843,7 +848,7 @@ namespace DRARORIA.Controllers
              List<usb> p = dc.usbs.ToList();
              foreach (var l in p)
              {
-                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f3(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -878,7 +883,7 @@ namespace DRARORIA.Controllers
              bool b1 = true;
              foreach (var c1 in c)
              {
-                 if (c1.item == i.pic)
+                 if (c1.item == i.pic && c1.email == Session["username"].ToString())
                  {
                      b1 = false;
                      break;
@@ -888,6 +893,7 @@ namespace DRARORIA.Controllers
              {
                  Cart c2;
                  c2 = new Cart();
+                 c2.quantity =n1.ToString();
                  c2.price = i.price;
                  c2.description = i.description;
                  c2.email = Session["username"].ToString();
@@ -901,7 +907,7 @@ namespace DRARORIA.Controllers
              List<tablet> p = dc.tablets.ToList();
              foreach (var l in p)
              {
-                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f4(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -936,7 +942,7 @@ namespace DRARORIA.Controllers
              bool b1 = true;
              foreach (var c1 in c)
              {
-                 if (c1.item == i.pic)
+                 if (c1.item == i.pic && c1.email == Session["username"].ToString())
                  {
                      b1 = false;
                      break;
@@ -960,7 +966,7 @@ namespace DRARORIA.Controllers
              List<speaker> p = dc.speakers.ToList();
              foreach (var l in p)
              {
-                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f5(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -995,7 +1001,7 @@ namespace DRARORIA.Controllers
              bool b1 = true;
              foreach (var c1 in c)
              {
-                 if (c1.item == i.pic)
+                 if (c1.item == i.pic && c1.email == Session["username"].ToString())
                  {
                      b1 = false;
                      break;
@@ -1005,6 +1011,7 @@ namespace DRARORIA.Controllers
              {
                  Cart c2;
                  c2 = new Cart();
+                 c2.quantity =n1.ToString();
                  c2.price = i.price;
                  c2.description = i.description;
                  c2.email = Session["username"].ToString();
@@ -1018,7 +1025,7 @@ namespace DRARORIA.Controllers
              List<printer> p = dc.printers.ToList();
              foreach (var l in p)
              {
-                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f6(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -1053,7 +1060,7 @@ namespace DRARORIA.Controllers
              bool b1 = true;
              foreach (var c1 in c)
              {
-                 if (c1.item == i.pic)
+                 if (c1.item == i.pic && c1.email == Session["username"].ToString())
                  {
                      b1 = false;
                      break;
@@ -1063,6 +1070,7 @@ namespace DRARORIA.Controllers
              {
                  Cart c2;
                  c2 = new Cart();
+                 c2.quantity =n1.ToString();
                  c2.price = i.price;
                  c2.description = i.description;
                  c2.email = Session["username"].ToString();
@@ -1076,7 +1084,7 @@ namespace DRARORIA.Controllers
              List<mouse> p = dc.mice.ToList();
              foreach (var l in p)
              {
-                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f7(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -1111,7 +1119,7 @@ namespace DRARORIA.Controllers
              bool b1 = true;
              foreach (var c1 in c)
              {
-                 if (c1.item == i.pic)
+                 if (c1.item == i.pic && c1.email == Session["username"].ToString())
                  {
                      b1 = false;
                      break;
@@ -1121,6 +1129,7 @@ namespace DRARORIA.Controllers
              {
                  Cart c2;
                  c2 = new Cart();
+                 c2.quantity =n1.ToString();
                  c2.price = i.price;
                  c2.description = i.description;
                  c2.email = Session["username"].ToString();
@@ -1134,7 +1143,7 @@ namespace DRARORIA.Controllers
              List<lcd> p = dc.lcds.ToList();
              foreach (var l in p)
              {
-                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f8(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -1169,7 +1178,7 @@ namespace DRARORIA.Controllers
              bool b1 = true;
              foreach (var c1 in c)
              {
-                 if (c1.item == i.pic)
+                 if (c1.item == i.pic && c1.email == Session["username"].ToString())
                  {
                      b1 = false;
                      break;
@@ -1179,6 +1188,7 @@ namespace DRARORIA.Controllers
              {
                  Cart c2;
                  c2 = new Cart();
+                 c2.quantity =n1.ToString();
                  c2.price = i.price;
                  c2.description = i.description;
                  c2.email = Session["username"].ToString();
@@ -1192,7 +1202,7 @@ namespace DRARORIA.Controllers
              List<Laptop> p = dc.Laptops.ToList();
              foreach (var l in p)
              {
-                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f9(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -1226,7 +1236,7 @@ namespace DRARORIA.Controllers
              bool b1 = true;
              foreach (var c1 in c)
              {
-                 if (c1.item == i.pic)
+                 if (c1.item == i.pic && c1.email == Session["username"].ToString())
                  {
                      b1 = false;
                      break;
@@ -1236,6 +1246,7 @@ namespace DRARORIA.Controllers
              {
                  Cart c2;
                  c2 = new Cart();
+                 c2.quantity =n1.ToString();
                  c2.price = i.price;
                  c2.description = i.description;
                  c2.email = Session["username"].ToString();
@@ -1249,7 +1260,7 @@ namespace DRARORIA.Controllers
              List<keyboard> p = dc.keyboards.ToList();
              foreach (var l in p)
              {
-                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f10(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -1283,7 +1294,7 @@ namespace DRARORIA.Controllers
              bool b1 = true;
              foreach (var c1 in c)
              {
-                 if (c1.item == i.pic)
+                 if (c1.item == i.pic && c1.email == Session["username"].ToString())
                  {
                      b1 = false;
                      break;
@@ -1293,6 +1304,7 @@ namespace DRARORIA.Controllers
              {
                  Cart c2;
                  c2 = new Cart();
+                 c2.quantity =n1.ToString();
                  c2.price = i.price;
                  c2.description = i.description;
                  c2.email = Session["username"].ToString();
@@ -1306,7 +1318,7 @@ namespace DRARORIA.Controllers
              List<headphone> p = dc.headphones.ToList();
              foreach (var l in p)
              {
-                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f1(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -1341,7 +1353,7 @@ namespace DRARORIA.Controllers
              bool b1 = true;
              foreach (var c1 in c)
              {
-                 if (c1.item == i.pic)
+                 if (c1.item == i.pic && c1.email == Session["username"].ToString())
                  {
                      b1 = false;
                      break;
@@ -1351,6 +1363,7 @@ namespace DRARORIA.Controllers
              {
                  Cart c2;
                  c2 = new Cart();
+                 c2.quantity =n1.ToString();
                  c2.price = i.price;
                  c2.description = i.description;
                  c2.email = Session["username"].ToString();
@@ -1364,7 +1377,7 @@ namespace DRARORIA.Controllers
              List<hardware> p = dc.hardwares.ToList();
              foreach (var l in p)
              {
-                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f11(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -1398,7 +1411,7 @@ namespace DRARORIA.Controllers
              bool b1 = true;
              foreach (var c1 in c)
              {
-                 if (c1.item == i.pic)
+                 if (c1.item == i.pic && c1.email == Session["username"].ToString())
                  {
                      b1 = false;
                      break;
@@ -1408,6 +1421,7 @@ namespace DRARORIA.Controllers
              {
                  Cart c2;
                  c2 = new Cart();
+                 c2.quantity =n1.ToString();
                  c2.price = i.price;
                  c2.description = i.description;
                  c2.email = Session["username"].ToString();
@@ -1421,7 +1435,7 @@ namespace DRARORIA.Controllers
              List<bluetooth> p = dc.blueteeth.ToList();
              foreach (var l in p)
              {
-                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                 txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.company + " " + l.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                  if (Session["username"] != null)
                  {
                      txt = txt + "<br><div class='add-cart'><input type = 'text' id='" + l.Id + "' /><h4><button onclick = 'return f12(this.value)' value='" + l.Id + "';style='background-color:#CD1F25;'><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -1456,7 +1470,7 @@ namespace DRARORIA.Controllers
                  {
                      if (l.email == Session["username"].ToString())
                      {
-                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.item) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
+                         txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.item)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.description) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>Quantity</span></p><p><span class='rupees'>$" + l.price + "</span></p></div>";
                          txt = txt + "<div class='add-cart'><h4><button onclick = 'return delitem(this.value)' value='" + (l.Id) + "';style='background-color:#CD1F25;'><a href='#' >DELETE ITEM</a></button></h4></div><div class='clear'></div>";
                          txt += "</div>";
                          check++;
@@ -1483,7 +1497,8 @@ namespace DRARORIA.Controllers
          public ActionResult del(int id)
          {
             ViewBag.message = id;
-            Cart c1 = dc.Carts.First(b => (b.Id == id));
+            string name = Convert.ToString(Session["username"]);
+            Cart c1 = dc.Carts.First(b => (b.Id == id && b.email == name));
             dc.Carts.Remove(c1);
             dc.SaveChanges();
             return RedirectToAction("addtocart");
@@ -1512,7 +1527,8 @@ namespace DRARORIA.Controllers
          public string delitemcart()
          {
              int id = int.Parse(Request["textname"]);
-             Cart p = dc.Carts.First(b => (b.Id == id));
+             string name = Convert.ToString(Session["username"]);
+             Cart p = dc.Carts.First(b => (b.Id == id && b.email == name));
              dc.Carts.Remove(p);
              dc.SaveChanges();
              List<Cart> p2 = dc.Carts.ToList();
@@ -1523,7 +1539,7 @@ namespace DRARORIA.Controllers
              {
                  if (l.email == Session["username"].ToString())
                  {
-                     txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(l.item) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                     txt = txt + "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(l.item)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(l.description) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + l.price + "</span></p></div>";
                      txt = txt + "<div class='add-cart'><h4><button onclick = 'return delitem(this.value)' value='" + (l.Id) + "';style='background-color:#CD1F25;'><a href='#' >DELETE ITEM</a></button></h4></div><div class='clear'></div>";
                      txt += "</div>";
                      check++;
@@ -1560,8 +1576,8 @@ namespace DRARORIA.Controllers
                      MailAddress addr = new MailAddress(p, "Custom display name");
                      toReceipent.Add(addr);
                  }
-                 MailMessage message = new MailMessage();
-                 SmtpClient smtp = new SmtpClient();
+                 using MailMessage message = new MailMessage();
+                 using SmtpClient smtp = new SmtpClient();
                  message.Body = "EMAIL: " + Request["userEmail"] + "\n Phoneno\n" + Request["userPhone"] + "\nMESSAGE" + Request["userMsg"] ;
                  message.From = new MailAddress(from);
                  foreach (var address in toReceipent)
@@ -1574,9 +1590,8 @@ namespace DRARORIA.Controllers
                  smtp.Credentials = new NetworkCredential(userName, pass);
                  smtp.DeliveryMethod = SmtpDeliveryMethod.Network;
                  smtp.Send(message);
-                 string name = Session["username"].ToString();
-                 p1 = dc.Carts.First(b => (b.email == name));
-                 dc.Carts.Remove(p1);
+                 string name = Convert.ToString(Session["username"]);
+                 dc.Carts.RemoveRange(dc.Carts.Where(b => b.email == name));
                  dc.SaveChanges();
 
                  return RedirectToAction("index");
@@ -1585,7 +1600,14 @@ namespace DRARORIA.Controllers
              {
                  ViewBag.message = ex.Message.ToString();
              }
-             return RedirectToAction("index");
+             return View("contactus3");
+         }
+
+         protected override void Dispose(bool disposing)
+         {
+             if (disposing)
+                 dc.Dispose();
+             base.Dispose(disposing);
          }
     }
 }

@@ -33,6 +33,7 @@ namespace DRARORIA.Controllers
                if (a.username.Equals(user) && a.password.Equals(pass))
                    {
                        Session["username"] = "admin";
+                       Session["admin"] = a.username;
                    }
                 }
             catch (Exception)
@@ -60,7 +61,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     if (Session["username"] != null)
                     {
                       
@@ -92,7 +93,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     if (Session["username"] != null)
                     {
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f2(this.value)' value='" + row.Id + "';><a href='#' >Add to Cart</a></button></h4></h4></div><div class='clear'></div>";
@@ -123,7 +124,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     if (Session["username"] != null)
                     {
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f3(this.value)' value='" + row.Id + "';><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -154,7 +155,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     if (Session["username"] != null)
                     {
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f4(this.value)' value='" + row.Id + "';><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -185,7 +186,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     if (Session["username"] != null)
                     {
                         
@@ -217,7 +218,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     if (Session["username"] != null)
                     {                      
                         start1 +="<div class='add-cart'><h4><button onclick = 'return f6(this.value)' value='" + row.Id + "';><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -248,7 +249,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     if (Session["username"] != null)
                     {
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f7(this.value)' value='" + row.Id + "';><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -279,7 +280,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     if (Session["username"] != null)
                     {
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f8(this.value)' value='" + row.Id + "';><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -310,7 +311,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     if (Session["username"] != null)
                     {
                         start1 +="<div class='add-cart'><h4><button onclick = 'return f9(this.value)' value='"+row.Id+"';><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -341,7 +342,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     if (Session["username"] != null)
                     {                      
                         start1 +="<div class='add-cart'><h4><button onclick = 'return f10(this.value)' value='" + row.Id + "';><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -372,7 +373,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     if (Session["username"] != null)
                     {
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f11(this.value)' value='" + row.Id + "';><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -403,7 +404,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     if (Session["username"] != null)
                     {
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f12(this.value)' value='" + row.Id + "';><a href='#' >Add to Cart</a></button></h4></div><div class='clear'></div>";
@@ -430,11 +431,12 @@ namespace DRARORIA.Controllers
 
 
         }
+        [AdminOnly]
         public ActionResult check(HttpPostedFileBase file)
         {
-            if (file != null)
+            if (file != null && ImageFile.IsPicture(file.FileName))
             {
-                string pic = System.IO.Path.GetFileName(file.FileName);
+                string pic = ImageFile.FreeName(Server.MapPath("~/images"), file.FileName);
                 string path = System.IO.Path.Combine(Server.MapPath("~/images"), pic);
                 file.SaveAs(path);
                 string tablevalue = Request["tablename"];
@@ -612,7 +614,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                         start1 +="<div class='add-cart'><h4><button onclick = 'return f1(this.value)' value='"+row.Id+"' style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
                   
                      
@@ -638,7 +640,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f2(this.value)' value='" + row.Id + "' style='background-color:#CD1F25;';><a href='#' >DELETE</a></button></h4></h4></div><div class='clear'></div>";
                    
@@ -664,7 +666,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     
                    start1 +="<div class='add-cart'><h4><button onclick = 'return f3(this.value)' value='" + row.Id + "' style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
                    
@@ -690,7 +692,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                    
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f4(this.value)' value='" + row.Id + "'; style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
                   
@@ -716,7 +718,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                    
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f5(this.value)' value='" + row.Id + "'; style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
                     
@@ -742,7 +744,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                    
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f6(this.value)' value='" + row.Id + "'; style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
                    
@@ -768,7 +770,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f7(this.value)' value='" + row.Id + "'; style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
                    
@@ -794,7 +796,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                   
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f8(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
                    
@@ -820,7 +822,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                   
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f9(this.value)'; value='" + row.Id + "'style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
                    
@@ -846,7 +848,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                   
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f10(this.value)' value='" + row.Id + "'style='background-color:#CD1F25;';><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
                    
@@ -872,7 +874,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f11(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
                    
@@ -898,7 +900,7 @@ namespace DRARORIA.Controllers
                 start1 = "<div class ='section group'>";
                 foreach (var row in h)
                 {
-                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                    start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                   
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f12(this.value);' value='" + row.Id + "' style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
                    
@@ -920,6 +922,7 @@ namespace DRARORIA.Controllers
 
 
         }
+        [AdminOnly]
         public String woofercart()
         {
             int num = Int32.Parse(Request["textname"]);
@@ -933,7 +936,7 @@ namespace DRARORIA.Controllers
             foreach (var row in h1)
             {
                
-                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
                     
                         start1 += "<div class='add-cart'><h4><button onclick = 'return f2(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
                    
@@ -953,6 +956,7 @@ namespace DRARORIA.Controllers
            
 
         }
+        [AdminOnly]
         public String usbcart()
         {
             int num = Int32.Parse(Request["textname"]);
@@ -967,7 +971,7 @@ namespace DRARORIA.Controllers
             {
 
 
-                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
 
                 start1 += "<div class='add-cart'><h4><button onclick = 'return f3(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
 
@@ -985,6 +989,7 @@ namespace DRARORIA.Controllers
             start1 += "</div>";
             return start1;
         }
+        [AdminOnly]
         public String tabletcart()
         {
             int num = Int32.Parse(Request["textname"]);
@@ -998,7 +1003,7 @@ namespace DRARORIA.Controllers
             foreach (var row in h1)
             {
 
-                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
 
                 start1 += "<div class='add-cart'><h4><button onclick = 'return f4(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
 
@@ -1016,6 +1021,7 @@ namespace DRARORIA.Controllers
             start1 += "</div>";
             return start1;
         }
+        [AdminOnly]
         public String speakerscart()
         {
             int num = Int32.Parse(Request["textname"]);
@@ -1030,7 +1036,7 @@ namespace DRARORIA.Controllers
             {
 
 
-                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
 
                 start1 += "<div class='add-cart'><h4><button onclick = 'return f5(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
 
@@ -1048,6 +1054,7 @@ namespace DRARORIA.Controllers
             start1 += "</div>";
             return start1;
         }
+        [AdminOnly]
         public String printerscart()
         {
             int num = Int32.Parse(Request["textname"]);
@@ -1061,7 +1068,7 @@ namespace DRARORIA.Controllers
             foreach (var row in h1)
             {
 
-                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
 
                 start1 += "<div class='add-cart'><h4><button onclick = 'return f6(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
 
@@ -1079,6 +1086,7 @@ namespace DRARORIA.Controllers
             start1 += "</div>";
             return start1;
         }
+        [AdminOnly]
         public String mousecart()
         {
             int num = Int32.Parse(Request["textname"]);
@@ -1092,7 +1100,7 @@ namespace DRARORIA.Controllers
             foreach (var row in h1)
             {
 
-                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
 
                 start1 += "<div class='add-cart'><h4><button onclick = 'return f7(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
 
@@ -1110,6 +1118,7 @@ namespace DRARORIA.Controllers
             start1 += "</div>";
             return start1;
         }
+        [AdminOnly]
         public String lcdcart()
         {
             int num = Int32.Parse(Request["textname"]);
@@ -1123,7 +1132,7 @@ namespace DRARORIA.Controllers
             foreach (var row in h1)
             {
 
-                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
 
                 start1 += "<div class='add-cart'><h4><button onclick = 'return f8(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
 
@@ -1141,6 +1150,7 @@ namespace DRARORIA.Controllers
             start1 += "</div>";
             return start1;
         }
+        [AdminOnly]
         public String laptopscart()
         {
             int num = Int32.Parse(Request["textname"]);
@@ -1154,7 +1164,7 @@ namespace DRARORIA.Controllers
             foreach (var row in h1)
             {
 
-                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
 
                 start1 += "<div class='add-cart'><h4><button onclick = 'return f9(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
 
@@ -1172,6 +1182,7 @@ namespace DRARORIA.Controllers
             start1 += "</div>";
             return start1;
         }
+        [AdminOnly]
         public String keyboardcart()
         {
             int num = Int32.Parse(Request["textname"]);
@@ -1185,7 +1196,7 @@ namespace DRARORIA.Controllers
             foreach (var row in h1)
             {
 
-                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
 
                 start1 += "<div class='add-cart'><h4><button onclick = 'return f10(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
 
@@ -1203,6 +1214,7 @@ namespace DRARORIA.Controllers
             start1 += "</div>";
             return start1;
         }
+        [AdminOnly]
         public String headphonecart()
         {
             int num = Int32.Parse(Request["textname"]);
@@ -1216,7 +1228,7 @@ namespace DRARORIA.Controllers
             foreach (var row in h1)
             {
 
-                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
 
                 start1 += "<div class='add-cart'><h4><button onclick = 'return f1(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
 
@@ -1234,6 +1246,7 @@ namespace DRARORIA.Controllers
             start1 += "</div>";
             return start1;
         }
+        [AdminOnly]
         public String hardwarecart()
         {
             int num = Int32.Parse(Request["textname"]);
@@ -1247,7 +1260,7 @@ namespace DRARORIA.Controllers
             foreach (var row in h1)
             {
 
-                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
 
                 start1 += "<div class='add-cart'><h4><button onclick = 'return f11(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
 
@@ -1265,6 +1278,7 @@ namespace DRARORIA.Controllers
             start1 += "</div>";
             return start1;
         }
+        [AdminOnly]
         public String bluetoothcart()
         {
             int num = Int32.Parse(Request["textname"]);
@@ -1278,7 +1292,7 @@ namespace DRARORIA.Controllers
             foreach (var row in h1)
             {
 
-                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='~/Home/preview'> <img src='" + Url.Content(row.pic) + "' width='300' /></a><h2>Lorem Ipsum is simply </h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$899.75</span></p></div>";
+                start1 += "<div class='grid_1_of_4 images_1_of_4'><a href='" + Url.Content("~/Home/preview") + "'> <img src='" + HttpUtility.HtmlEncode(Url.Content(row.pic)) + "' width='300' /></a><h2>" + HttpUtility.HtmlEncode(row.company + " " + row.model) + "</h2><div class='price-details'><div class='price-number'><p><span class='rupees'>$" + row.price + "</span></p></div>";
 
                 start1 += "<div class='add-cart'><h4><button onclick = 'return f12(this.value)' value='" + row.Id + "';style='background-color:#CD1F25;'><a href='#' >DELETE</a></button></h4></div><div class='clear'></div>";
 
@@ -1314,6 +1328,7 @@ namespace DRARORIA.Controllers
             }
            
         }
+        [AdminOnly]
         public ActionResult update1(headphone h)
         {
             String name = Session["hello"].ToString();
@@ -1322,7 +1337,7 @@ namespace DRARORIA.Controllers
                 headphone head = h;
                  headphone p = dc.headphones.First(b => b.Id == head.Id);
                 p.catagory = Request["productname"];
-                  p.price = Int32.Parse(Request["price"]);
+                  p.price = float.Parse(Request["price"]);
                     p.description = Request["description"];
                     dc.SaveChanges();
                     return RedirectToAction("../adminn/adminview1");
@@ -1331,6 +1346,13 @@ namespace DRARORIA.Controllers
             {
                 return RedirectToAction("../adminn/Index");
             }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                dc.Dispose();
+            base.Dispose(disposing);
         }
     }
 }

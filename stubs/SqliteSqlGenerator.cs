@@ -1,5 +1,5 @@
 // Stand-in for the EF6 provider of the shop's SQL Server: SQLite text for the command trees that the
-// shop's controllers make (whole sets, First with a predicate, insert, update and delete by key).
+// shop's controllers make (whole sets, First or Where with a predicate, insert, update and delete by key).
 // Every value goes into the text as a parameter.
 using System;
 using System.Collections.Generic;

@@ -19,6 +19,7 @@ public class CustomerTests
         Assert.Contains("/Home/logout", Site.User(out _).Text(""));
         Assert.DoesNotContain("/Home/cart/", anonymous.Substring(anonymous.IndexOf(picture)));
         Assert.Contains("adminn/Index", anonymous);
+        Assert.Contains("/adminn/Index", Site.Location(Site.User(out _).Upload("Home/check", Site.Unique("pic") + ".png")));
     }
 
     [Theory]
@@ -40,7 +41,9 @@ public class CustomerTests
         string picture = admin.AddItem(tablename);
         Assert.Equal(HttpStatusCode.OK, new Site().Get("images/" + picture).StatusCode);
         string listing = new Site().Text("Home/catagory?cat=" + cat);
-        Assert.Contains("$12.5", listing);
+        string row = "<a href='/Home/preview'> <img src='/images/" + picture + "' width='300' /></a><h2>co\\w+ model\\w+</h2>.*?\\$12.5<";
+        Assert.Matches(row, listing);
+        Assert.Matches(row, admin.Text("adminn/catagory?cat=" + cat));
         Assert.Contains("Login to buy", listing);
         int id = Site.IdOf(admin.Text("adminn/catagory1?cat=" + cat), picture);
 
@@ -49,7 +52,12 @@ public class CustomerTests
         user.PostText("Home/" + cat + "cart", "textname", id + ",2");
         Assert.Contains(picture, user.PostText("Home/" + cat + "cart", "textname", id + ",3"));
         Assert.Equal(1, Site.Count(user.Text("Home/cartdata"), picture));
+        Assert.Contains("Quantity 2", user.Text("Home/addtocart"));
+        var other = Site.User(out _);
+        other.Post("Home/" + cat + "cart", "textname", id + ",1");
+        Assert.Contains(picture, other.Text("Home/cartdata"));
 
+        Assert.Contains("/adminn/Index", Site.Location(user.Post("adminn/" + cat + "cart", "textname", id.ToString())));
         Assert.DoesNotContain(picture, admin.PostText("adminn/" + cat + "cart", "textname", id.ToString()));
         Assert.DoesNotContain(picture, admin.Text("adminn/catagory?cat=" + cat));
     }
@@ -72,7 +80,10 @@ public class CustomerTests
         string listing = admin.Text("adminn/catagory1?cat=headphone");
         var user = Site.User(out _);
         user.Post("Home/headphonecart", "textname", Site.IdOf(listing, mine) + ",1");
-        Site.User(out _).Post("Home/headphonecart", "textname", Site.IdOf(listing, theirs) + ",1");
+        var other = Site.User(out _);
+        other.Post("Home/headphonecart", "textname", Site.IdOf(listing, theirs) + ",1");
+        user.Get(System.Text.RegularExpressions.Regex.Match(other.Text("Home/addtocart"), "Home/del/\\d+").Value);
+        Assert.Contains(theirs, other.Text("Home/addtocart"));
 
         string page = user.Text("Home/addtocart");
         Assert.Contains(mine, page);
@@ -89,9 +100,12 @@ public class CustomerTests
         var user = Site.UserWithTwoItems("mouse", out string first, out string second);
 
         int row = Site.IdOf(user.Text("Home/cartdata"), first);
+        Site.User(out _).Post("Home/delitemcart", "textname", row.ToString());
+        Assert.Contains(first, user.Text("Home/cartdata"));
         string rest = user.PostText("Home/delitemcart", "textname", row.ToString());
         Assert.DoesNotContain(first, rest);
         Assert.Contains(second, rest);
+        Assert.Contains("$12.5", rest);
         Assert.Contains("SEND ORDER", rest);
     }
 
@@ -156,6 +170,6 @@ public class CustomerTests
         string preview = new Site().Text("Home/preview");
         Assert.Contains("/Home/about", preview);
         string picture = Site.Admin().AddItem("headphone");
-        Assert.Contains("/images/" + picture, new Site().Text("Home/headphones"));
+        Assert.Matches("/images/" + picture + "'.*?\\$12.5<", new Site().Text("Home/headphones"));
     }
 }
