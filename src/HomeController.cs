@@ -1584,7 +1584,6 @@ namespace DRARORIA.Controllers
                  {
                      message.To.Add(address);
                  }
-                 Cart p1 = new Cart();
 
                  smtp.UseDefaultCredentials = false;
                  smtp.Credentials = new NetworkCredential(userName, pass);
