@@ -449,7 +449,7 @@ namespace DRARORIA.Controllers
              }
              catch (Exception ex)
              {
-                 ViewBag.message = ex.Message.ToString();
+                 ViewBag.message = ex.Message;
                  return View("contactus2");
              }
  
@@ -501,7 +501,7 @@ namespace DRARORIA.Controllers
              }
              catch (Exception ex)
              {
-                 ViewBag.message =ex.Message.ToString();
+                 ViewBag.message =ex.Message;
                  return View("contactus3");
              }
             dc.Carts.RemoveRange(dc.Carts.Where(b => b.email == name));
@@ -532,7 +532,6 @@ namespace DRARORIA.Controllers
              userlogin u = new userlogin();
              string user = Request["user"];
              string pass = Request["pass"];
-             u = new userlogin();
              try
              { 
                  u = dc.userlogins.First(b => (b.username == user && b.password == pass));
@@ -1597,7 +1596,7 @@ namespace DRARORIA.Controllers
              }
              catch (Exception ex)
              {
-                 ViewBag.message = ex.Message.ToString();
+                 ViewBag.message = ex.Message;
              }
              return View("contactus3");
          }

@@ -1334,8 +1334,7 @@ namespace DRARORIA.Controllers
             String name = Session["hello"].ToString();
             if (name == "headphone")
             {
-                headphone head = h;
-                 headphone p = dc.headphones.First(b => b.Id == head.Id);
+                 headphone p = dc.headphones.First(b => b.Id == h.Id);
                 p.catagory = Request["productname"];
                   p.price = float.Parse(Request["price"]);
                     p.description = Request["description"];
