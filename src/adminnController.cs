@@ -1317,7 +1317,7 @@ namespace DRARORIA.Controllers
             String[] names = name.Split(',');
             if (names[1] == "headphone")
             {
-                Session["hello"] = names[1];
+                Session["tablename"] = names[1];
                 int num=Int32.Parse(names[0]);
                 headphone head = dc.headphones.First(c => c.Id == num);
                 return View(head);
@@ -1331,7 +1331,7 @@ namespace DRARORIA.Controllers
         [AdminOnly]
         public ActionResult update1(headphone h)
         {
-            String name = Session["hello"].ToString();
+            String name = Session["tablename"].ToString();
             if (name == "headphone")
             {
                  headphone p = dc.headphones.First(b => b.Id == h.Id);
